@@ -185,7 +185,6 @@ namespace Imagine_Picture_Viewer
             else
                 PbxImageContainer.SizeMode = PictureBoxSizeMode.Zoom;
 
-            PbxImageContainer.ImageLocation = imageFileName;
 
             // Create a temporary file and copy the original image
             // This enables us to save the image with original file name
@@ -572,7 +571,16 @@ namespace Imagine_Picture_Viewer
         {
             if (!PbxImageContainer.ImageLocation.Equals(""))
             {
-                printDialogPicture.ShowDialog();
+                System.Drawing.Printing.PrintDocument document = new System.Drawing.Printing.PrintDocument();
+                document.PrinterSettings = printDialogPicture.PrinterSettings;
+                // The picture is scaled to fit the page margins, keeping its proportions.
+                document.PrintPage += delegate (object s, System.Drawing.Printing.PrintPageEventArgs pe)
+                {
+                    float scale = Math.Min((float)pe.MarginBounds.Width / loadedImage.Width, (float)pe.MarginBounds.Height / loadedImage.Height);
+                    pe.Graphics.DrawImage(loadedImage, pe.MarginBounds.X, pe.MarginBounds.Y, loadedImage.Width * scale, loadedImage.Height * scale);
+                };
+                if (printDialogPicture.ShowDialog() == DialogResult.OK)
+                    document.Print();
             }
         }
 
@@ -999,6 +1007,7 @@ namespace Imagine_Picture_Viewer
             Filters.run(filterInvert);
             Filters.deleteFilter(filterInvert);
             setImageToSave(imageTmp);
+            loadedImage = (Image)PbxImageContainer.Image.Clone();
             endAction(sender, e);
         }
 
