@@ -50,7 +50,10 @@ namespace Imagine.Tests
         {
             foreach (Process old in started)
                 if (!old.HasExited)
+                {
                     old.Kill();
+                    old.WaitForExit();
+                }
             ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(Bin, exe) + "\" " + arguments);
             info.UseShellExecute = false;
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
@@ -76,10 +79,67 @@ namespace Imagine.Tests
             }
         }
 
-        /// <summary>The X window whose title is name, waiting for it to appear.</summary>
+        /// <summary>The X window whose title is name, waiting up to 20 seconds for it; "" if none.</summary>
         public static string Window(string name)
         {
-            return Xdotool("search --sync --onlyvisible --name \"^" + name + "$\"").Split('\n')[0];
+            string window = "";
+            WaitFor(() => (window = Xdotool("search --onlyvisible --name \"^" + name + "$\"").Split('\n')[0]) != "", 20);
+            return window;
+        }
+
+        /// <summary>A screenshot of the window.</summary>
+        public static Bitmap Shot(string window)
+        {
+            string file = Path.Combine(NewFolder(), "shot.png");
+            Process.Start(new ProcessStartInfo("import", "-window " + window + " " + file) { UseShellExecute = false }).WaitForExit();
+            using (Image image = Image.FromFile(file))
+                return new Bitmap(image);
+        }
+
+        /// <summary>How many pixels of the picture are near color.</summary>
+        public static int Count(Bitmap shot, Color color)
+        {
+            System.Drawing.Imaging.BitmapData data = shot.LockBits(new Rectangle(0, 0, shot.Width, shot.Height),
+                System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+            int[] pixels = new int[shot.Width * shot.Height];
+            for (int y = 0; y < shot.Height; y++)
+                System.Runtime.InteropServices.Marshal.Copy(data.Scan0 + y * data.Stride, pixels, y * shot.Width, shot.Width);
+            shot.UnlockBits(data);
+            return pixels.Count(p => Math.Abs(((p >> 16) & 255) - color.R) + Math.Abs(((p >> 8) & 255) - color.G) + Math.Abs((p & 255) - color.B) < 60);
+        }
+
+        /// <summary>
+        /// Writes the user settings that Mono reads for bin/exe when HOME is home.
+        /// </summary>
+        public static void UserConfig(string home, string exe, string section, string settings)
+        {
+            string name = Path.GetFileNameWithoutExtension(exe);
+            string hash = BitConverter.ToString(System.Security.Cryptography.SHA1.Create().ComputeHash(
+                Encoding.UTF8.GetBytes("file://" + Path.Combine(Bin, exe)))).Replace("-", "").ToLower();
+            string dir = Directory.CreateDirectory(Path.Combine(home, ".local", "share", name, exe + "_Url_" + hash)).FullName;
+            File.WriteAllText(Path.Combine(dir, "user.config"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><configSections>" +
+                "<sectionGroup name=\"userSettings\" type=\"System.Configuration.UserSettingsGroup, System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089\">" +
+                "<section name=\"" + section + "\" type=\"System.Configuration.ClientSettingsSection, System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089\" requirePermission=\"false\" />" +
+                "</sectionGroup></configSections><userSettings><" + section + ">" + settings + "</" + section + "></userSettings></configuration>");
+        }
+
+        /// <summary>Closes what a test left open, so its windows don't stand in later tests' way.</summary>
+        public static void CloseForms()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                form.Dispose();
+            Pump(100);
+        }
+
+        /// <summary>
+        /// Shows the form without its Load handler, which reads the test host's command line.
+        /// </summary>
+        public static T Show<T>(T form) where T : Form
+        {
+            form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "FormMain_Load");
+            form.Show();
+            Pump(100);
+            return form;
         }
 
         public static bool WaitFor(Func<bool> condition, int seconds)
@@ -150,21 +210,29 @@ namespace Imagine.Tests
             return "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
         }
 
+        static FieldInfo Field(object target, string field)
+        {
+            Type type = target.GetType();
+            while (type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null)
+                type = type.BaseType;
+            return type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+        }
+
         public static object Get(object target, string field)
         {
-            return target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+            return Field(target, field).GetValue(target);
         }
 
         public static void Set(object target, string field, object value)
         {
-            target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
+            Field(target, field).SetValue(target, value);
         }
 
         /// <summary>Calls a handler or method of the form, as its control would.</summary>
-        public static void Call(object target, string method)
+        public static void Call(object target, string method, EventArgs e = null)
         {
             MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            object[] arguments = m.GetParameters().Length == 0 ? new object[0] : new object[] { target, EventArgs.Empty };
+            object[] arguments = m.GetParameters().Length == 0 ? new object[0] : new object[] { target, e ?? EventArgs.Empty };
             try
             {
                 m.Invoke(target, arguments);
