@@ -1179,12 +1179,12 @@ namespace Imagine_Picture_Viewer
         {
             // Each clash appends another suffix. For example, photo.jpg becomes
             // photo-Duplicate.jpg, then photo-Duplicate-Duplicate.jpg.
-            string strTemp = Path.GetDirectoryName(imageFileName) + "\\" +
+            string strTemp = Path.GetDirectoryName(imageFileName) + Path.DirectorySeparatorChar +
                 Path.GetFileNameWithoutExtension(imageFileName) + "-Duplicate" +
                 Path.GetExtension(imageFileName);
 
             while (File.Exists(strTemp))
-                strTemp = Path.GetDirectoryName(imageFileName) + "\\" +
+                strTemp = Path.GetDirectoryName(imageFileName) + Path.DirectorySeparatorChar +
                     Path.GetFileNameWithoutExtension(strTemp) + "-Duplicate" +
                 Path.GetExtension(strTemp);
 

@@ -57,9 +57,11 @@ namespace Imagine.Tests
             ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(Bin, exe) + "\" " + arguments);
             info.UseShellExecute = false;
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            info.EnvironmentVariables["MONO_PATH"] = Bin;
             info.EnvironmentVariables["temp"] = folder;
             info.EnvironmentVariables["HOME"] = folder;
             info.EnvironmentVariables["MARKER"] = Path.Combine(folder, "marker.txt");
+            info.EnvironmentVariables["STUBS_LOG"] = Path.Combine(folder, "stubs.log");
             info.EnvironmentVariables["FLICKRNET_STORE"] = Path.Combine(folder, "flickr");
             Process process = Process.Start(info);
             started.Add(process);
@@ -239,9 +241,11 @@ namespace Imagine.Tests
             }
             catch (TargetInvocationException ex)
             {
-                throw ex.InnerException;
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
             }
         }
+
+        static System.Windows.Forms.Timer answering;
 
         /// <summary>
         /// Answers the next form that opens while the caller waits in a modal loop: act gets the
@@ -250,11 +254,13 @@ namespace Imagine.Tests
         public static void Answer(Action<Form, string> act)
         {
             Form[] before = Application.OpenForms.Cast<Form>().ToArray();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            if (answering != null)
+                answering.Stop();
+            System.Windows.Forms.Timer timer = answering = new System.Windows.Forms.Timer();
             timer.Interval = 100;
             timer.Tick += delegate
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.Visible);
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.Visible && f.Modal);
                 if (dialog == null)
                     return;
                 timer.Stop();
