@@ -15,10 +15,12 @@ namespace Imagine.Tests
         const string SignedIn = "<setting name=\"isFirst\" serializeAs=\"String\"><value>False</value></setting>" +
             "<setting name=\"flickrUser\" serializeAs=\"String\"><value>bob</value></setting>";
 
-        string store = Host.NewFolder();
+        string store = Host.NewFolder(), picture;
 
         public FlickrUploaderTests()
         {
+            picture = Path.Combine(store, "a.png");
+            Host.Picture(picture, 40, 30, Color.Red, Color.Blue);
             Environment.SetEnvironmentVariable("FLICKRNET_STORE", store);
             Settings.Default.Reset();
         }
@@ -51,6 +53,13 @@ namespace Imagine.Tests
             return form;
         }
 
+        /// <summary>The form with the picture that the program was started with.</summary>
+        FormMain WithPicture(FormMain form)
+        {
+            Host.Set(form, "fileName", picture);
+            return form;
+        }
+
         [Fact]
         public void FirstStartAsksForAuthorizationAndLaterStartsSkipIt()
         {
@@ -67,15 +76,15 @@ namespace Imagine.Tests
         [Fact]
         public void APicturePathShowsThePictureAndTwoPathsAreRefused()
         {
-            string home = Host.NewFolder(), picture = Path.Combine(home, "a.png");
-            Host.Picture(picture, 400, 300, Color.Red, Color.Blue);
+            string home = Host.NewFolder(), large = Path.Combine(home, "a.png");
+            Host.Picture(large, 400, 300, Color.Red, Color.Blue);
             Host.UserConfig(home, "FlickrUploader.exe", Section, SignedIn);
-            Host.Start("FlickrUploader.exe", "\"" + picture + "\"", home);
+            Host.Start("FlickrUploader.exe", "\"" + large + "\"", home);
             string window = Host.Window("Upload to Flickr");
             Assert.True(Host.WaitFor(() => Host.Count(Host.Shot(window), Color.Red) > 5000, 10));
             Assert.True(Host.Count(Host.Shot(window), Color.Blue) > 5000);
 
-            var refused = Host.Start("FlickrUploader.exe", "\"" + picture + "\" \"" + picture + "\"", home);
+            var refused = Host.Start("FlickrUploader.exe", "\"" + large + "\" \"" + large + "\"", home);
             Assert.False(refused.WaitForExit(3000));
             Assert.True(Host.WaitFor(() => { Host.Xdotool("key Return"); return refused.WaitForExit(2000); }, 20));
         }
@@ -120,8 +129,6 @@ namespace Imagine.Tests
         [Fact]
         public void WithoutAPictureAClickOnTheBoxPicksOne()
         {
-            string picture = Path.Combine(store, "a.png");
-            Host.Picture(picture, 40, 30, Color.Red, Color.Blue);
             FormMain form = Authorized();
             Host.Set(form, "noImage", true);
             Host.AnswerFileDialog(Control<OpenFileDialog>(form, "openFileDialogPicture"), picture);
@@ -140,10 +147,7 @@ namespace Imagine.Tests
         [Fact]
         public void UploadSendsThePictureWithItsDetailsAndShowsViewPhoto()
         {
-            string picture = Path.Combine(store, "a.png");
-            Host.Picture(picture, 40, 30, Color.Red, Color.Blue);
-            FormMain form = Authorized();
-            Host.Set(form, "fileName", picture);
+            FormMain form = WithPicture(Authorized());
             Control<TextBox>(form, "TxtTitle").Text = "Red and blue";
             Control<TextBox>(form, "TxtDescription").Text = "Two halves";
             Control<TextBox>(form, "TxtTags").Text = "red,blue";
@@ -168,10 +172,7 @@ namespace Imagine.Tests
             Assert.True(Control<Label>(form, "LblFailure").Visible);
             Assert.NotNull(message);
 
-            string picture = Path.Combine(store, "a.png");
-            Host.Picture(picture, 40, 30, Color.Red, Color.Blue);
-            form = Host.Show(new FormMain());
-            Host.Set(form, "fileName", picture);
+            form = WithPicture(Host.Show(new FormMain()));
             Settings.Default.flickrToken = "forged";
             Host.Answer((box, text) => { message = text; box.DialogResult = DialogResult.OK; });
             Upload(form);
@@ -183,10 +184,7 @@ namespace Imagine.Tests
         [Fact]
         public void ViewPhotoOpensThePageOfTheUploadedPhoto()
         {
-            string picture = Path.Combine(store, "a.png");
-            Host.Picture(picture, 40, 30, Color.Red, Color.Blue);
-            FormMain form = Authorized();
-            Host.Set(form, "fileName", picture);
+            FormMain form = WithPicture(Authorized());
             Upload(form);
             // The page is http://www.flickr.com/photos/<user id>/<photo id>; no browser opens it here.
             string photo = Path.Combine(store, "photos", (string)Host.Get(form, "id"));
