@@ -185,7 +185,6 @@ namespace Imagine_Picture_Viewer
             else
                 PbxImageContainer.SizeMode = PictureBoxSizeMode.Zoom;
 
-
             // Create a temporary file and copy the original image
             // This enables us to save the image with original file name
             try
