@@ -86,7 +86,7 @@ namespace Imagine.Tests
 
             var refused = Host.Start("FlickrUploader.exe", "\"" + large + "\" \"" + large + "\"", home);
             Assert.False(refused.WaitForExit(3000));
-            Assert.True(Host.WaitFor(() => { Host.Xdotool("key Return"); return refused.WaitForExit(2000); }, 20));
+            Assert.True(Host.CloseMessageBox(refused));
         }
 
         [Fact]

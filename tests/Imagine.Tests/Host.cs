@@ -144,6 +144,20 @@ namespace Imagine.Tests
             return form;
         }
 
+        /// <summary>
+        /// Presses OK on the message box that the process shows in the middle of the screen, and
+        /// tells whether the process then ended.
+        /// </summary>
+        public static bool CloseMessageBox(Process process)
+        {
+            Rectangle screen = Screen.PrimaryScreen.Bounds;
+            return WaitFor(() =>
+            {
+                Xdotool("mousemove " + screen.Width / 2 + " " + screen.Height / 2 + " click 1 key Return");
+                return process.WaitForExit(2000);
+            }, 20);
+        }
+
         public static bool WaitFor(Func<bool> condition, int seconds)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);

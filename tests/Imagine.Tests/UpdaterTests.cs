@@ -49,8 +49,7 @@ namespace Imagine.Tests
             Process updater = Host.Start("Updater.exe", "\"Imagine\" " + server + "/missing.exe \"" + file + "\"", folder);
             Host.Window("New Dreams Updater");
             Assert.False(updater.WaitForExit(3000));
-            Host.Xdotool("key Return");
-            Assert.True(updater.WaitForExit(10000));
+            Assert.True(Host.CloseMessageBox(updater));
             Assert.False(File.Exists(Path.Combine(folder, "marker.txt")));
         }
 

@@ -125,17 +125,17 @@ namespace Imagine.Tests
             FormMain form = Open(a);
             List<string> files = Control<List<string>>(form, "filePath");
             int first = files.IndexOf(a);
-            Host.Call(form, "BtnNextPic_Click");
+            // Each step waits for the picture to load, as a user does between presses.
+            Action<string, EventArgs> step = (handler, e) => { Host.Call(form, handler, e); Host.Pump(300); };
+            step("BtnNextPic_Click", null);
             Assert.Equal(files[(first + 1) % 4], form.imageFileName);
-            Host.Call(form, "FormMain_KeyDown", new KeyEventArgs(Keys.Left));
+            step("FormMain_KeyDown", new KeyEventArgs(Keys.Left));
             Assert.Equal(a, form.imageFileName);
             while (form.imageNo != 0)
-                Host.Call(form, "BtnPrevPic_Click");
-            Host.Pump(200);
-            Host.Call(form, "FormMain_KeyDown", new KeyEventArgs(Keys.Left));
+                step("BtnPrevPic_Click", null);
+            step("FormMain_KeyDown", new KeyEventArgs(Keys.Left));
             Assert.Equal(files[3], form.imageFileName);
-            Host.Pump(200);
-            Host.Call(form, "BtnNextPic_Click");
+            step("BtnNextPic_Click", null);
             Assert.Equal(files[0], form.imageFileName);
             Assert.True(Host.WaitFor(() => form.Text == "Imagine Picture Viewer - " + Path.GetFileNameWithoutExtension(files[0]), 10));
         }
