@@ -173,7 +173,6 @@ namespace Imagine.Tests
 
         public static void Pump(int milliseconds)
         {
-            WaitFor(() => false, 0);
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
             while (DateTime.Now < end)
             {
