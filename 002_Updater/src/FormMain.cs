@@ -150,6 +150,7 @@ private System.Windows.Forms.Label labelProgress;
       process.StartInfo.FileName = fileLocation;
       // Execute the file
       process.Start();
+      process.WaitForExit();
       // Terminate this app
       Close();
     }

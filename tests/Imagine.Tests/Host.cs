@@ -181,7 +181,7 @@ namespace Imagine.Tests
             }
         }
 
-        /// <summary>A small managed program that writes its arguments to $MARKER.</summary>
+        /// <summary>A small managed program that writes "installed" to $MARKER after a second.</summary>
         public static byte[] Installer()
         {
             string exe = Path.Combine(NewFolder(), "setup.exe");
@@ -189,7 +189,7 @@ namespace Imagine.Tests
             options.GenerateExecutable = true;
             options.OutputAssembly = exe;
             CompilerResults result = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(options,
-                "class Setup { static void Main(string[] a) { System.IO.File.WriteAllText(System.Environment.GetEnvironmentVariable(\"MARKER\"), \"installed\"); } }");
+                "class Setup { static void Main(string[] a) { System.Threading.Thread.Sleep(1000); System.IO.File.WriteAllText(System.Environment.GetEnvironmentVariable(\"MARKER\"), \"installed\"); } }");
             Assert.Empty(result.Errors);
             return File.ReadAllBytes(exe);
         }

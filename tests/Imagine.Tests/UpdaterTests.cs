@@ -27,7 +27,7 @@ namespace Imagine.Tests
             string server = Host.Serve("/setup.exe", Host.Installer(), 65536, 0);
             Process updater = Host.Start("Updater.exe", "\"Imagine\" " + server + "/setup.exe \"" + file + "\"", folder);
             Assert.True(updater.WaitForExit(30000));
-            Assert.True(Host.WaitFor(() => File.Exists(Path.Combine(folder, "marker.txt")), 10));
+            Assert.True(File.Exists(Path.Combine(folder, "marker.txt")));
             Assert.False(File.Exists(file));
         }
 
