@@ -49,7 +49,7 @@ namespace Imagine_Picture_Viewer
             string[] names = { "Red", "Green", "Blue" };
             for (int i = 0; i < trackBars.Length; i++)
             {
-                trackBars[i].Location = new System.Drawing.Point(12, 24 + i * 40);
+                trackBars[i].Location = new System.Drawing.Point(12, 24 + i * 65);
                 trackBars[i].Minimum = -255;
                 trackBars[i].Maximum = 255;
                 trackBars[i].Name = "TrackBar" + names[i];
@@ -59,7 +59,7 @@ namespace Imagine_Picture_Viewer
                 trackBars[i].ValueChanged += new System.EventHandler(this.TrackBarColor_ValueChanged);
                 labels[i].AutoSize = true;
                 labels[i].Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-                labels[i].Location = new System.Drawing.Point(9, 4 + i * 40);
+                labels[i].Location = new System.Drawing.Point(9, 4 + i * 65);
                 labels[i].Name = "Lbl" + names[i];
                 labels[i].Text = names[i] + " :";
                 this.Controls.Add(labels[i]);
@@ -92,7 +92,7 @@ namespace Imagine_Picture_Viewer
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.BtnCancel;
-            this.ClientSize = new System.Drawing.Size(384, 142);
+            this.ClientSize = new System.Drawing.Size(384, 204);
             this.Controls.Add(this.BtnOk);
             this.Controls.Add(this.BtnCancel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;

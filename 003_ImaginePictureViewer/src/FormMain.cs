@@ -150,6 +150,9 @@ namespace Imagine_Picture_Viewer
             TrackBarZoom.Value = TrackBarZoom.Minimum;
             TrackBarZoom_Scroll(sender, e);
             undoImage = (Image)loadedImage.Clone();
+            // The edit works on a copy that has not been drawn yet: libgdiplus gets RotateFlip
+            // wrong on an image it has drawn.
+            loadedImage = (Image)loadedImage.Clone();
             undoToolStripMenuItem.Enabled = true;
         }
 
@@ -219,6 +222,7 @@ namespace Imagine_Picture_Viewer
             PbxImageContainer.Width = this.Width - 40;
             PbxImageContainer.Height = this.Height - 110;
             PbxCropImage.Bounds = PbxImageContainer.Bounds;
+            GrpCrop.Bounds = panelBottom.Bounds;
         }
 
         private void FormMain_Load(object sender, EventArgs e)
@@ -401,7 +405,7 @@ namespace Imagine_Picture_Viewer
                 toggleFullscreenToolStripMenuItem_Click(sender, e);
             // Fullscreen is left first so FormClosed stores the normal window size, not the screen
             // bounds.
-            Application.Exit();
+            Close();
         }
 
         private void TrackBarZoom_Scroll(object sender, EventArgs e)
@@ -524,6 +528,8 @@ namespace Imagine_Picture_Viewer
                     (loadedImage.Height < PbxImageContainer.Height)))
                 {
                     PbxImageContainer.SizeMode = PictureBoxSizeMode.CenterImage;
+                    TrackBarZoom.Value = TrackBarZoom.Minimum;
+                    TrackBarZoom_Scroll(sender, e);
                     return;
                 }
                 else
@@ -707,7 +713,7 @@ namespace Imagine_Picture_Viewer
                     break;
                 case Keys.F4:
                     if (e.Alt)
-                        Application.Exit();
+                        Close();
                     break;
                 default:
                     e.Handled = false;
@@ -1083,13 +1089,13 @@ namespace Imagine_Picture_Viewer
             }
             else
             {
+                PbxImageContainer.Width -= 10;
+                PbxImageContainer.Height -= 38;
+                this.FormBorderStyle = FormBorderStyle.Sizable;
                 if (maximizedForm)
                     WindowState = FormWindowState.Maximized;
                 else
                     this.Bounds = boundMainForm;
-                PbxImageContainer.Width -= 10;
-                PbxImageContainer.Height -= 38;
-                this.FormBorderStyle = FormBorderStyle.Sizable;
                 toggleFullscreenToolStripMenuItem.Checked = false;
             }
         }
@@ -1373,6 +1379,7 @@ namespace Imagine_Picture_Viewer
         {
             // Redo also keeps one step, and it swaps the enabled state back to undo.
             loadedImage = (Image)redoImage.Clone();
+            PictureChanged = true;
             PbxImageContainer.Image = loadedImage;
             endAction(sender, e);
             redoToolStripMenuItem.Enabled = false;

@@ -33,7 +33,6 @@ namespace Imagine_Picture_Viewer
             Controls.Add(PbxSlide);
             BackColor = Color.Black;
             FormBorderStyle = FormBorderStyle.None;
-            WindowState = FormWindowState.Maximized;
             KeyPreview = true;
             ShowInTaskbar = false;
             TopMost = true;
@@ -48,6 +47,8 @@ namespace Imagine_Picture_Viewer
             FileExtensions.populateFileExt(fileExt);
             foreach (string ext in fileExt)
                 slides.AddRange(Directory.GetFiles(Path.GetDirectoryName(FileName), ext));
+            // It covers the parent's screen, as the viewer's own fullscreen does.
+            Bounds = Screen.FromControl(parent).Bounds;
             currentSlide = Math.Max(0, slides.IndexOf(FileName));
             showSlide();
             timerSlide.Start();

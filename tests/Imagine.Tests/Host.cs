@@ -111,14 +111,14 @@ namespace Imagine.Tests
         }
 
         /// <summary>
-        /// Writes the user settings that Mono reads for bin/exe when HOME is home.
+        /// Writes the user settings that Mono reads for bin/exe (or exe, given with its folder) when HOME is home.
         /// </summary>
         public static void UserConfig(string home, string exe, string section, string settings)
         {
             string name = Path.GetFileNameWithoutExtension(exe);
             string hash = BitConverter.ToString(System.Security.Cryptography.SHA1.Create().ComputeHash(
                 Encoding.UTF8.GetBytes("file://" + Path.Combine(Bin, exe)))).Replace("-", "").ToLower();
-            string dir = Directory.CreateDirectory(Path.Combine(home, ".local", "share", name, exe + "_Url_" + hash)).FullName;
+            string dir = Directory.CreateDirectory(Path.Combine(home, ".local", "share", name, Path.GetFileName(exe) + "_Url_" + hash)).FullName;
             File.WriteAllText(Path.Combine(dir, "user.config"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><configSections>" +
                 "<sectionGroup name=\"userSettings\" type=\"System.Configuration.UserSettingsGroup, System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089\">" +
                 "<section name=\"" + section + "\" type=\"System.Configuration.ClientSettingsSection, System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089\" requirePermission=\"false\" />" +

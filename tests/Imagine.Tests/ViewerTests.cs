@@ -65,6 +65,14 @@ namespace Imagine.Tests
             Assert.True(Near(color, r, g, b), color.ToString());
         }
 
+        /// <summary>Clicks the middle of a shown control with the mouse.</summary>
+        static void Click(Control control)
+        {
+            Point middle = control.PointToScreen(new Point(control.Width / 2, control.Height / 2));
+            Host.Xdotool("mousemove " + middle.X + " " + middle.Y + " click 1");
+            Host.Pump(300);
+        }
+
         /// <summary>File > Open, as the user picks the picture.</summary>
         static FormMain Open(string path)
         {
@@ -91,10 +99,12 @@ namespace Imagine.Tests
             return Dialog(f => Host.Call(f, handler), form, dialog => dialog.DialogResult = answer);
         }
 
+        Process viewer;
+
         /// <summary>Starts the viewer with picture a, as its user does, and waits until it shows it.</summary>
-        string StartViewer()
+        string StartViewer(string exe = "ImaginePictureViewer.exe")
         {
-            Host.Start("ImaginePictureViewer.exe", "\"" + a + "\"", folder);
+            viewer = Host.Start(exe, "\"" + a + "\"", folder);
             string window = Host.Window("Imagine Picture Viewer - a");
             Assert.NotEmpty(window);
             Assert.True(Host.WaitFor(() => Host.Count(Host.Shot(window), Color.Red) > 10000, 10));
@@ -167,20 +177,43 @@ namespace Imagine.Tests
             Host.Call(form, "zoomOutToolStripMenuItem_Click");
             Assert.Equal(40, zoom.Value);
             Assert.Equal(600, Control<Rectangle>(form, "zoomArea").Width);
+
+            // A small picture zoomed in twice comes back to one picture pixel per screen pixel.
+            form = Open(a);
+            Host.Call(form, "zoomInToolStripMenuItem_Click");
+            Host.Call(form, "zoomInToolStripMenuItem_Click");
+            Host.Call(form, "normalToolStripMenuItem_Click");
+            Assert.Equal(new Size(402, 300), Box(form).Image.Size);
         }
 
         [Fact]
-        public void RotateTurnsThePictureBothWays()
+        public void RotateAndFlipTurnThePicture()
         {
-            FormMain form = Open(a);
+            // Each step is drawn before the next, as in use: libgdiplus turns a drawn picture wrongly.
+            FormMain form = Open(c);
             Host.Call(form, "BtnRotateCW_Click");
-            Assert.Equal(new Size(300, 402), form.image.Size);
+            Host.Pump(200);
+            Assert.Equal(new Size(1200, 1600), form.image.Size);
             Is(At(form.image, 0.5, 0.25), 255, 0, 0);
             Host.Call(form, "rotateCCWToolStripMenuItem_Click");
-            Assert.Equal(new Size(402, 300), form.image.Size);
+            Host.Pump(200);
+            Assert.Equal(new Size(1600, 1200), form.image.Size);
             Is(At(form.image, 0.25, 0.5), 255, 0, 0);
 
-            // Flips are not checked here: once a picture has been drawn, libgdiplus ignores RotateFlip's flips.
+            // a is a 32-bit PNG: after a horizontal flip blue is on the left; turned, blue is at the bottom, and a vertical flip puts it on top.
+            form = Open(a);
+            Host.Call(form, "flipHorizontallyToolStripMenuItem_Click");
+            Host.Pump(200);
+            Host.Call(form, "saveToolStripMenuItem_Click");
+            using (Image saved = Image.FromFile(a))
+                Is(At(saved, 0.25, 0.5), 0, 0, 255);
+            Host.Call(form, "BtnRotateCCW_Click");
+            Host.Pump(200);
+            Host.Call(form, "flipVerticallyToolStripMenuItem_Click");
+            Host.Pump(200);
+            Host.Call(form, "saveToolStripMenuItem_Click");
+            using (Image saved = Image.FromFile(a))
+                Is(At(saved, 0.5, 0.25), 0, 0, 255);
         }
 
         [Fact]
@@ -188,11 +221,11 @@ namespace Imagine.Tests
         {
             FormMain form = Open(a);
             Host.Call(form, "cropToolStripMenuItem_Click");
-            Host.Call(form, "BtnCropCancel_Click");
+            Click(Control<Button>(form, "BtnCropCancel"));
             Assert.Equal(new Size(402, 300), form.image.Size);
 
             Host.Call(form, "cropToolStripMenuItem_Click");
-            Host.Call(form, "BtnCropApply_Click");
+            Click(Control<Button>(form, "BtnCropApply"));
             // The frame covers the middle half of the box, which shows the whole picture zoomed.
             float scale = Math.Min(Box(form).Width / 402f, Box(form).Height / 300f);
             Assert.InRange(form.image.Width, Box(form).Width / 2 / scale - 2, Box(form).Width / 2 / scale + 2);
@@ -229,20 +262,25 @@ namespace Imagine.Tests
         [Fact]
         public void UndoAndRedoOneStepEach()
         {
-            FormMain form = Open(a);
+            FormMain form = Open(c);
             Host.Call(form, "BtnRotateCW_Click");
+            Host.Pump(200);
             Host.Call(form, "undoToolStripMenuItem_Click");
-            Assert.Equal(new Size(402, 300), form.image.Size);
+            Host.Pump(200);
+            Assert.Equal(new Size(1600, 1200), form.image.Size);
             Assert.False(Control<ToolStripMenuItem>(form, "undoToolStripMenuItem").Enabled);
             Host.Call(form, "redoToolStripMenuItem_Click");
-            Assert.Equal(new Size(300, 402), form.image.Size);
+            Host.Pump(200);
+            Assert.Equal(new Size(1200, 1600), form.image.Size);
             Assert.False(Control<ToolStripMenuItem>(form, "redoToolStripMenuItem").Enabled);
+            // Zooming in after Redo starts from the middle of the turned picture.
+            Host.Call(form, "zoomInToolStripMenuItem_Click");
+            Assert.Equal(new Rectangle(150, 200, 900, 1200), Control<Rectangle>(form, "zoomArea"));
         }
 
         [Fact]
         public void SaveWritesTheFileInItsFormatAndSaveAsInTheChosenOne()
         {
-            // Not turned: libgdiplus crashes on RotateFlip of a 24-bit picture once it has been drawn.
             FormMain form = Open(c);
             Host.Call(form, "sepiaToolStripMenuItem_Click");
             Host.Call(form, "saveToolStripMenuItem_Click");
@@ -336,6 +374,7 @@ namespace Imagine.Tests
             Dialog(f => Host.Call(f, "BtnSlideShow_Click"), form, dialog =>
             {
                 show = (FormSlideShow)dialog;
+                Assert.Equal(Screen.FromControl(form).Bounds, show.Bounds);
                 Is(At(Control<PictureBox>(show, "PbxSlide").Image, 0.25, 0.5), 255, 0, 0);
                 Host.Call(show, "timerSlide_Tick");
                 Assert.Equal(new Size(300, 200), Control<PictureBox>(show, "PbxSlide").Image.Size);
@@ -393,6 +432,7 @@ namespace Imagine.Tests
             {
                 Control<TrackBar>(dialog, "TrackBarRed").Value = 100;
                 Control<TrackBar>(dialog, "TrackBarGreen").Value = -55;
+                Assert.All(dialog.Controls.OfType<Label>(), label => Assert.DoesNotContain(dialog.Controls.OfType<TrackBar>(), bar => bar.Bounds.IntersectsWith(label.Bounds)));
                 Control<Button>(dialog, "BtnOk").PerformClick();
             });
             Is(At(form.image, 0.5, 0.5), 160, 200, 60);
@@ -459,9 +499,13 @@ namespace Imagine.Tests
             Assert.Equal(Screen.PrimaryScreen.Bounds, form.Bounds);
             Assert.Equal(FormBorderStyle.None, form.FormBorderStyle);
             Host.Call(form, "toggleFullscreenToolStripMenuItem_Click");
+            Host.Pump(300);
             Assert.Equal(bounds, form.Bounds);
             Assert.Equal(FormBorderStyle.Sizable, form.FormBorderStyle);
-            form.Close();
+
+            // File > Exit leaves fullscreen first, then closes the form, which saves the size.
+            Host.Call(form, "toggleFullscreenToolStripMenuItem_Click");
+            Host.Call(form, "exitToolStripMenuItem_Click");
 
             form = new FormMain();
             form.Show();
@@ -495,7 +539,7 @@ namespace Imagine.Tests
         public void CheckForUpdatesSaysSoWhenThereIsNothingNewer()
         {
             FormMain form = Open(a);
-            Imagine_Picture_Viewer.Properties.Settings.Default.updateUrl = Host.Serve("/update.txt", System.Text.Encoding.ASCII.GetBytes("1.0.0.0\r\nhttp://127.0.0.1:1/setup.exe"), 4096, 0) + "/update.txt";
+            Imagine_Picture_Viewer.Properties.Settings.Default["updateUrl"] = Host.Serve("/update.txt", System.Text.Encoding.ASCII.GetBytes("1.0.0.0\r\nhttp://127.0.0.1:1/setup.exe"), 4096, 0) + "/update.txt";
             Assert.Equal("You have the latest version of Imagine Picture Viewer.", Asked(form, DialogResult.OK));
 
             // The automatic check says nothing when it fails, and runs once on such a day.
@@ -504,13 +548,25 @@ namespace Imagine.Tests
             Assert.False(Imagine_Picture_Viewer.Properties.Settings.Default.update);
         }
 
+        /// <summary>
+        /// The viewer and the Updater are copied beside a config file of their own that names the
+        /// update address. The viewer is closed once with Alt+F4 first, which saves the user settings.
+        /// </summary>
         [Fact]
         public void CheckForUpdatesRunsTheUpdaterWithTheNewerInstaller()
         {
             string installer = Host.Serve("/setup.exe", Host.Installer(), 65536, 0) + "/setup.exe";
-            Host.UserConfig(folder, "ImaginePictureViewer.exe", "Imagine_Picture_Viewer.Properties.Settings", "<setting name=\"updateUrl\" serializeAs=\"String\"><value>" +
-                Host.Serve("/update.txt", System.Text.Encoding.ASCII.GetBytes("9.1\r\n" + installer), 4096, 0) + "/update.txt</value></setting>");
-            Host.Xdotool("windowfocus " + StartViewer() + " key --delay 300 alt+h Return");
+            string exe = Path.Combine(folder, "ImaginePictureViewer.exe");
+            File.Copy(Path.Combine(Host.Bin, "ImaginePictureViewer.exe"), exe);
+            File.Copy(Path.Combine(Host.Bin, "Updater"), Path.Combine(folder, "Updater"));
+            File.WriteAllText(exe + ".config", File.ReadAllText(Path.Combine(Host.Bin, "ImaginePictureViewer.exe.config")).Replace("http://127.0.0.1:8000/imagine/update.txt",
+                Host.Serve("/update.txt", System.Text.Encoding.ASCII.GetBytes("9.1\r\n" + installer), 4096, 0) + "/update.txt"));
+            // No automatic check on days 7, 14, 21 and 28 takes the address's one answer.
+            Host.UserConfig(folder, exe, "Imagine_Picture_Viewer.Properties.Settings", "<setting name=\"update\" serializeAs=\"String\"><value>False</value></setting>");
+            Host.Xdotool("windowfocus " + StartViewer(exe) + " key --delay 300 alt+F4");
+            Assert.True(viewer.WaitForExit(10000));
+            Assert.Contains("\"Width\"", File.ReadAllText(Directory.GetFiles(Path.Combine(folder, ".local"), "user.config", SearchOption.AllDirectories).Single()));
+            Host.Xdotool("windowfocus " + StartViewer(exe) + " key --delay 300 alt+h Return");
             Host.Xdotool("windowfocus " + Host.Window("Check for Updates") + " key Return");
             Assert.True(Host.WaitFor(() => File.Exists(Path.Combine(folder, "marker.txt")), 30));
         }
@@ -521,7 +577,10 @@ namespace Imagine.Tests
             FormMain form = Open(a);
             Host.Call(form, "aboutToolStripMenuItem_Click");
             AboutBox about = Application.OpenForms.OfType<AboutBox>().Single();
-            Assert.Contains("Imagine Picture Viewer\r\nVersion " + Application.ProductVersion, about.Controls[0].Text);
+            Label text = (Label)about.Controls[0];
+            Assert.Contains("Imagine Picture Viewer\r\nVersion " + Application.ProductVersion, text.Text);
+            Assert.Equal("1.0.0", FileVersionInfo.GetVersionInfo(typeof(FormMain).Assembly.Location).ProductVersion);
+            Assert.True(text.GetPreferredSize(new Size(text.Width, 0)).Height <= text.Height);
             ((Button)about.Controls[1]).PerformClick();
             Assert.True(about.IsDisposed);
             Assert.Throws<Win32Exception>(() => Host.Call(form, "joinThisProjectToolStripMenuItem_Click"));

@@ -64,15 +64,12 @@ namespace Imagine_Picture_Viewer.Properties {
             }
         }
 
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8000/imagine/update.txt")]
         public string updateUrl {
             get {
                 return ((string)(this["updateUrl"]));
-            }
-            set {
-                this["updateUrl"] = value;
             }
         }
     }
