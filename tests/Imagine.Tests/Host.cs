@@ -195,8 +195,8 @@ namespace Imagine.Tests
         }
 
         /// <summary>
-        /// Serves data at the returned address once, chunk bytes every delay milliseconds; any
-        /// other path gets 404.
+        /// Serves data at the returned address once, chunk bytes every delay milliseconds, until the
+        /// client leaves; any other path gets 404.
         /// </summary>
         public static string Serve(string path, byte[] data, int chunk, int delay)
         {
@@ -214,10 +214,17 @@ namespace Imagine.Tests
                     }
                     byte[] header = Encoding.ASCII.GetBytes(found ? "HTTP/1.0 200 OK\r\nContent-Length: " + data.Length + "\r\n\r\n" : "HTTP/1.0 404 Not Found\r\nContent-Length: 0\r\n\r\n");
                     stream.Write(header, 0, header.Length);
-                    for (int i = 0; found && i < data.Length; i += chunk)
+                    try
                     {
-                        stream.Write(data, i, Math.Min(chunk, data.Length - i));
-                        Thread.Sleep(delay);
+                        for (int i = 0; found && i < data.Length; i += chunk)
+                        {
+                            stream.Write(data, i, Math.Min(chunk, data.Length - i));
+                            Thread.Sleep(delay);
+                        }
+                    }
+                    catch (IOException)
+                    {
+                        // The client went away, as an Updater that was ended mid-download does.
                     }
                 }
                 listener.Stop();
