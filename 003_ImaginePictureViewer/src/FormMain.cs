@@ -149,10 +149,10 @@ namespace Imagine_Picture_Viewer
         {
             TrackBarZoom.Value = TrackBarZoom.Minimum;
             TrackBarZoom_Scroll(sender, e);
-            undoImage = (Image)loadedImage.Clone();
+            undoImage = loadedImage;
             // The edit works on a copy that has not been drawn yet: libgdiplus gets RotateFlip
-            // wrong on an image it has drawn.
-            loadedImage = (Image)loadedImage.Clone();
+            // wrong on an image it has drawn. The untouched image is the undo step.
+            loadedImage = (Image)undoImage.Clone();
             undoToolStripMenuItem.Enabled = true;
         }
 
