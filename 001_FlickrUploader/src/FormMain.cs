@@ -46,7 +46,7 @@ namespace FlickrUploader
                 id = flick.UploadPicture(fileName, name, description, tags, ChkPublic.Checked, ChkFamily.Checked, ChkFriends.Checked);
                 success = true;
             }
-            catch (FlickrException ex)
+            catch (Exception ex)
             {
 
                 MessageBox.Show(ex.Message);
@@ -128,6 +128,8 @@ namespace FlickrUploader
             try
             {
                 Flickr flick = new Flickr(key, secret);
+                // A failed request must not leave the earlier account's auth to be saved below.
+                auth = null;
                 auth = flick.AuthGetToken(frob);
             }
             catch (FlickrException ex)
@@ -161,6 +163,9 @@ namespace FlickrUploader
         private void LnkLblUser_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Settings.Default.isFirst = true;
+            // Re-authorization starts again with a new frob; the earlier one has been spent.
+            BtnAuthorize.Visible = true;
+            BtnCompleteAuth.Visible = false;
             // Logging out in the browser lets a different account be approved on re-authorization.
             Process.Start("http://www.flickr.com/logout.gne");
             MessageBox.Show("Sign in to your Flickr account and then press OK");
@@ -185,6 +190,7 @@ namespace FlickrUploader
         {
             if (!thUpload.IsAlive)
             {
+                timerAnimation.Stop();
                 if (success)
                 {
                     
@@ -193,6 +199,7 @@ namespace FlickrUploader
                 }
                 else
                 {
+                    PbxLoading.Visible = false;
                     LblFailure.Visible = true;
                 }
             }

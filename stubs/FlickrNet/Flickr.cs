@@ -123,10 +123,10 @@ namespace FlickrNet
             {
                 File.Copy(filename, Path.Combine(folder, Path.GetFileName(filename)));
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 Directory.Delete(folder, true);
-                throw new FlickrException("Filetype was not recognised (5): " + ex.Message);
+                throw;
             }
             File.WriteAllLines(Path.Combine(folder, "photo.txt"), new string[] {
                 "owner=" + owner, "title=" + title, "description=" + description, "tags=" + tags,

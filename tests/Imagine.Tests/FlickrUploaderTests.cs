@@ -194,7 +194,7 @@ namespace Imagine.Tests
 
         /// <summary>
         /// Under Mono the logout page can't open, so the handler stops there: the account is
-        /// marked for authorization, and the panel is not switched.
+        /// marked for authorization, and the test switches the panel as the handler does next.
         /// </summary>
         [Fact]
         public void ChangeMarksTheAccountForAuthorizationAgain()
@@ -202,6 +202,16 @@ namespace Imagine.Tests
             FormMain form = Authorized();
             Assert.Throws<Win32Exception>(() => Host.Call(form, "LnkLblUser_LinkClicked", new LinkLabelLinkClickedEventArgs(null)));
             Assert.True(Settings.Default.isFirst);
+            Control<GroupBox>(form, "GrpMain").Visible = false;
+            Control<GroupBox>(form, "GrpAuthorization").Visible = true;
+            Assert.True(Control<Button>(form, "BtnAuthorize").Visible);
+            Assert.False(Control<Button>(form, "BtnCompleteAuth").Visible);
+
+            // Completing with the spent frob is refused; the earlier account is not saved again.
+            Host.Answer((box, text) => box.DialogResult = DialogResult.OK);
+            Host.Call(form, "BtnCompleteAuth_Click");
+            Assert.True(Settings.Default.isFirst);
+            Assert.False(Control<GroupBox>(form, "GrpMain").Visible);
         }
     }
 }
