@@ -95,6 +95,7 @@ private System.Windows.Forms.Label labelProgress;
 	private string productName = "";
 	private string url = "";
 	private string fileLocation = "";
+	private System.Net.WebClient client;
 	private const Int32 noOfCmdLineArgs = 4;
 
     public FormMain() {
@@ -118,7 +119,7 @@ private System.Windows.Forms.Label labelProgress;
 
       labelMain.Text = "Downloading " + productName;
 
-      System.Net.WebClient client = new System.Net.WebClient();
+      client = new System.Net.WebClient();
       client.DownloadProgressChanged += new System.Net.DownloadProgressChangedEventHandler(this.client_DownloadProgressChanged);
       client.DownloadFileCompleted   += new System.ComponentModel.AsyncCompletedEventHandler(this.client_DownloadFileCompleted);
       try {
@@ -157,7 +158,8 @@ private System.Windows.Forms.Label labelProgress;
 
     private void BtnCancel_Click(object sender, System.EventArgs e) {
       try {
-        System.Threading.Thread.CurrentThread.Abort();
+        // The download ends as cancelled, and client_DownloadFileCompleted closes the window.
+        client.CancelAsync();
       } catch(Exception) {
         System.Windows.Forms.MessageBox.Show("Cannot cancel the current download!","",MessageBoxButtons.OK,MessageBoxIcon.Warning);
       }

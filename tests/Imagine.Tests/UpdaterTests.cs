@@ -53,22 +53,18 @@ namespace Imagine.Tests
             Assert.False(File.Exists(Path.Combine(folder, "marker.txt")));
         }
 
-        /// <summary>
-        /// Under Mono, aborting the UI thread is caught first: a warning says the download
-        /// cannot be cancelled, and after OK the abort ends the program without running the file.
-        /// </summary>
         [Fact]
-        public void CancelWarnsThenEndsTheProgramWithoutRunningTheFile()
+        public void CancelStopsTheDownloadClosesTheWindowAndDeletesThePart()
         {
             string folder = Host.NewFolder(), file = Path.Combine(folder, "big.exe");
             string server = Host.Serve("/big.exe", new byte[1000000], 10000, 100);
             Process updater = Host.Start("Updater.exe", "\"Imagine\" " + server + "/big.exe \"" + file + "\"", folder);
             string window = Host.Window("New Dreams Updater");
             Assert.True(Host.WaitFor(() => File.Exists(file), 10));
-            Host.Xdotool("mousemove --window " + window + " 337 121 click 1");
-            Assert.False(updater.WaitForExit(2000));
-            Assert.True(Host.WaitFor(() => { Host.Xdotool("key Return"); return updater.WaitForExit(2000); }, 20));
-            Assert.False(File.Exists(Path.Combine(folder, "marker.txt")));
+            Host.Xdotool("mousemove --window " + window + " 375 125 click 1");
+            // The cancelled download reports "The request was aborted: The request was canceled.".
+            Assert.True(Host.CloseMessageBox(updater));
+            Assert.False(File.Exists(file));
         }
     }
 }
