@@ -192,8 +192,8 @@ namespace Imagine_Picture_Viewer
             try
             {
                 // Brightness shows as -150..150; the remainder keeps typed values inside that
-                // range, e.g. 160 gives 10, slider 160. Unparsable text is ignored.
-                int value = int.Parse(this.TextBoxBrightness.Text) % optimumBrightness;
+                // range, e.g. 160 gives 9, slider 159. Unparsable text is ignored.
+                int value = int.Parse(this.TextBoxBrightness.Text) % (optimumBrightness + 1);
                 TrackBarBrightness.Value = value + optimumBrightness;
             }
             catch (Exception ) { }

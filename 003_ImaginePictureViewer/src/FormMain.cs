@@ -136,6 +136,7 @@ namespace Imagine_Picture_Viewer
             if (noOfImages == 1)
             {
                 imageLoaded = Filters.image_getImagesImageAtIndex(images, 0);
+                Filters.image_freeImage(imageTmp);
                 imageTmp = Filters.image_createImageFromImage(imageLoaded);
                 setImageToSave(imageTmp);
             }
@@ -197,6 +198,8 @@ namespace Imagine_Picture_Viewer
                 deleteFileName = tempFileName;
                 tempFileName = Path.GetTempFileName();
                 System.IO.File.Copy(imageFileName, tempFileName, true);
+                // Disposing the image read from the original file releases that file.
+                loadedImage.Dispose();
                 loadedImage = (Image)Image.FromFile(tempFileName);
             }
             catch (Exception e)
@@ -210,6 +213,8 @@ namespace Imagine_Picture_Viewer
             // Undo and redo are per picture, so opening another file drops both.
             undoImage = null;
             redoImage = null;
+            undoToolStripMenuItem.Enabled = false;
+            redoToolStripMenuItem.Enabled = false;
         }
         #endregion
         #endregion
@@ -359,6 +364,7 @@ namespace Imagine_Picture_Viewer
 
                     filePath.Remove(prevImagePath);
                     fileCount = filePath.Count;
+                    currentFile = filePath.IndexOf(imageFileName);
                     deletePrevImage = false;
                 }
             }
@@ -544,8 +550,8 @@ namespace Imagine_Picture_Viewer
 
                     // A track bar value of maxDiff times 15 gives a zoom factor of maxDiff, which
                     // is one image pixel per screen pixel. For example, 3000x2000 in an 819x518
-                    // box gives 3.86, so the value is 57.
-                    TrackBarZoom.Value = (int)((maxDiff) * TrackBarZoom.Minimum);
+                    // box gives 3.86, so the value is 57. The slider stops at its maximum, 10 times.
+                    TrackBarZoom.Value = Math.Min((int)((maxDiff) * TrackBarZoom.Minimum), TrackBarZoom.Maximum);
                     TrackBarZoom_Scroll(sender, e);
                 }
             }
@@ -1091,6 +1097,7 @@ namespace Imagine_Picture_Viewer
             {
                 PbxImageContainer.Width -= 10;
                 PbxImageContainer.Height -= 38;
+                this.TopMost = false;
                 this.FormBorderStyle = FormBorderStyle.Sizable;
                 if (maximizedForm)
                     WindowState = FormWindowState.Maximized;
@@ -1149,8 +1156,8 @@ namespace Imagine_Picture_Viewer
                 GC.Collect();
                 // This copies the file on disk, so edits that have not been saved are not
                 // included.
-                Image img = Image.FromFile(PbxImageContainer.ImageLocation);
-                Clipboard.SetImage(img);
+                using (Image img = Image.FromFile(PbxImageContainer.ImageLocation))
+                    Clipboard.SetImage(new Bitmap(img));
             }
         }
 

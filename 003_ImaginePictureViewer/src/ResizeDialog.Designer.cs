@@ -140,7 +140,7 @@ namespace Imagine_Picture_Viewer
             // 
             // BtnOk
             // 
-            this.BtnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.BtnOk.DialogResult = System.Windows.Forms.DialogResult.None;
             this.BtnOk.Location = new System.Drawing.Point(82, 173);
             this.BtnOk.Name = "BtnOk";
             this.BtnOk.Size = new System.Drawing.Size(75, 23);

@@ -111,14 +111,15 @@ namespace Imagine_Picture_Viewer
 
         private void BtnOk_Click(object sender, EventArgs e)
         {
-            if (!TxtWidth.Text.Equals("") && !TxtHeight.Text.Equals(""))
+            if (int.TryParse(TxtWidth.Text.Trim(), out width) && int.TryParse(TxtHeight.Text.Trim(), out height))
             {
-                // Uses the last parsed width and height, not the box text, which is only checked
-                // for being non-empty.
+                // Resizes to the sizes the boxes show.
                 parent.image = ImageResizer.resizeImage(parent.image,new Size(width, height));
+                DialogResult = DialogResult.OK;
             }
             else
             {
+                // The dialog stays open so that the sizes can be corrected.
                 MessageBox.Show("Enter valid resolution");
             }
         }

@@ -184,6 +184,13 @@ namespace Imagine.Tests
             Host.Call(form, "zoomInToolStripMenuItem_Click");
             Host.Call(form, "normalToolStripMenuItem_Click");
             Assert.Equal(new Size(402, 300), Box(form).Image.Size);
+
+            // A picture more than ten times wider than the box stops at the slider's maximum.
+            string wide = Path.Combine(folder, "wide.png");
+            Host.Picture(wide, 12000, 100, Color.Red, Color.Blue);
+            form = Open(wide);
+            Host.Call(form, "normalToolStripMenuItem_Click");
+            Assert.Equal(Control<TrackBar>(form, "TrackBarZoom").Maximum, Control<TrackBar>(form, "TrackBarZoom").Value);
         }
 
         [Fact]
@@ -276,6 +283,10 @@ namespace Imagine.Tests
             // Zooming in after Redo starts from the middle of the turned picture.
             Host.Call(form, "zoomInToolStripMenuItem_Click");
             Assert.Equal(new Rectangle(150, 200, 900, 1200), Control<Rectangle>(form, "zoomArea"));
+
+            // Another picture has no undo step of its own.
+            Host.Call(form, "BtnNextPic_Click");
+            Assert.False(Control<ToolStripMenuItem>(form, "undoToolStripMenuItem").Enabled);
         }
 
         [Fact]
@@ -502,6 +513,7 @@ namespace Imagine.Tests
             Host.Pump(300);
             Assert.Equal(bounds, form.Bounds);
             Assert.Equal(FormBorderStyle.Sizable, form.FormBorderStyle);
+            Assert.False(form.TopMost);
 
             // File > Exit leaves fullscreen first, then closes the form, which saves the size.
             Host.Call(form, "toggleFullscreenToolStripMenuItem_Click");
