@@ -190,7 +190,8 @@ namespace Imagine.Tests
             Host.Picture(wide, 12000, 100, Color.Red, Color.Blue);
             form = Open(wide);
             Host.Call(form, "normalToolStripMenuItem_Click");
-            Assert.Equal(Control<TrackBar>(form, "TrackBarZoom").Maximum, Control<TrackBar>(form, "TrackBarZoom").Value);
+            zoom = Control<TrackBar>(form, "TrackBarZoom");
+            Assert.Equal(zoom.Maximum, zoom.Value);
         }
 
         [Fact]
