@@ -82,14 +82,12 @@ namespace FlickrUploader
             }
             else
             {
-                Flickr flick = new Flickr(key, secret, Settings.Default.flickrToken);
                 LnkLblUser.Text = "Logged in as "+Settings.Default.flickrUser+". Change?";
-                int start = 7;
-                int length = (LnkLblUser.Text.Length) - start;
-                // LinkArea takes the start first, so "length" is the offset here and "start" the
-                // span. With user "bob" the text is 25 characters long, and the link covers
-                // characters 18 to 24, "Change?".
-                LnkLblUser.LinkArea = new LinkArea(length, start);
+                int length = 7;
+                int start = (LnkLblUser.Text.Length) - length;
+                // With user "bob" the text is 25 characters long, and the link covers characters
+                // 18 to 24, "Change?".
+                LnkLblUser.LinkArea = new LinkArea(start, length);
                 ChkPublic.Checked = true;
             }
             // fileName is still null when no image path was given, so the box shows no picture.
@@ -147,11 +145,10 @@ namespace FlickrUploader
                     Settings.Default.flickrUserId = auth.User.UserId;
                     Settings.Default.isFirst = false;
                     Settings.Default.Save();
-                    Flickr flick = new Flickr(key, secret, Settings.Default.flickrToken);
                     LnkLblUser.Text = "Logged in as " + Settings.Default.flickrUser + ". Change?";
-                    int start = 7;
-                    int length = (LnkLblUser.Text.Length) - start;
-                    LnkLblUser.LinkArea = new LinkArea(length, start);
+                    int length = 7;
+                    int start = (LnkLblUser.Text.Length) - length;
+                    LnkLblUser.LinkArea = new LinkArea(start, length);
                     ChkPublic.Checked = true;
                     GrpAuthorization.Visible = false;
                     GrpMain.Visible = true;
