@@ -131,12 +131,12 @@ private System.Windows.Forms.Label labelProgress;
 
     private void client_DownloadProgressChanged(object sender, System.Net.DownloadProgressChangedEventArgs e) {
       // Input for the download in bytes
-      double bytesIn = Double.Parse(e.BytesReceived.ToString());
-      double totalBytes = Double.Parse(e.TotalBytesToReceive.ToString());
+      double bytesIn = e.BytesReceived;
+      double totalBytes = e.TotalBytesToReceive;
       // Calculate the percentage
       double percentage = totalBytes > 0 ? bytesIn / totalBytes * 100 : 0;
       // Update the progress bar
-      progressBarDownload.Value = System.Int32.Parse(Math.Truncate(Math.Min(percentage, 100)).ToString());
+      progressBarDownload.Value = (int)Math.Min(percentage, 100);
       labelProgress.Text        = "Progress: " + Math.Round(bytesIn / (1024 * 1024),2) + " of " + Math.Round(totalBytes / (1024 * 1024), 2) + " MB";
     }
 
