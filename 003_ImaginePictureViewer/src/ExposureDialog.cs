@@ -56,7 +56,7 @@ namespace Imagine_Picture_Viewer
             this.TrackBarBrightness.TickStyle = System.Windows.Forms.TickStyle.None;
             this.TrackBarBrightness.Value = optimumBrightness;
             this.TrackBarBrightness.ValueChanged += new System.EventHandler(this.TrackBarBrightness_ValueChanged);
-            this.TrackBarBrightness.Scroll += new System.EventHandler(this.trackBar1_Scroll);
+            this.TrackBarBrightness.Scroll += new System.EventHandler(this.TrackBarBrightness_Scroll);
             // 
             // LblBrightness
             // 
@@ -176,7 +176,7 @@ namespace Imagine_Picture_Viewer
             InitializeComponent();
         }
 
-        private void trackBar1_Scroll(object sender, EventArgs e)
+        private void TrackBarBrightness_Scroll(object sender, EventArgs e)
         {
             adjustExposure();
         }
@@ -206,7 +206,7 @@ namespace Imagine_Picture_Viewer
 
         private void TrackBarBrightness_ValueChanged(object sender, EventArgs e)
         {
-            trackBar1_Scroll(sender, e);
+            TrackBarBrightness_Scroll(sender, e);
         }
 
         private void TrackBarContrast_Scroll(object sender, EventArgs e)

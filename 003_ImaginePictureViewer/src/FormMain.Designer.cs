@@ -65,7 +65,7 @@ namespace Imagine_Picture_Viewer
             this.normalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.toggleFullscreenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.sToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.slideShowToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.controlsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.rotateCCWToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.rotateCWToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -127,7 +127,7 @@ namespace Imagine_Picture_Viewer
             this.BtnUpload = new System.Windows.Forms.Button();
             this.contextMenuStripUpload = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.uploadPhotoToToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.flickerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.flickrToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.picasaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.TwitpicToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.imageShackToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -427,7 +427,7 @@ namespace Imagine_Picture_Viewer
             this.normalToolStripMenuItem,
             this.toolStripSeparator3,
             this.toggleFullscreenToolStripMenuItem,
-            this.sToolStripMenuItem});
+            this.slideShowToolStripMenuItem1});
             this.viewToolStripMenuItem.Name = "viewToolStripMenuItem";
             this.viewToolStripMenuItem.Size = new System.Drawing.Size(44, 20);
             this.viewToolStripMenuItem.Text = "&View";
@@ -485,13 +485,13 @@ namespace Imagine_Picture_Viewer
             this.toggleFullscreenToolStripMenuItem.Text = "Toggle &Fullscreen";
             this.toggleFullscreenToolStripMenuItem.Click += new System.EventHandler(this.toggleFullscreenToolStripMenuItem_Click);
             // 
-            // sToolStripMenuItem
+            // slideShowToolStripMenuItem1
             // 
-            this.sToolStripMenuItem.Name = "sToolStripMenuItem";
-            this.sToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F12;
-            this.sToolStripMenuItem.Size = new System.Drawing.Size(192, 22);
-            this.sToolStripMenuItem.Text = "&Slide Show";
-            this.sToolStripMenuItem.Click += new System.EventHandler(this.sToolStripMenuItem_Click);
+            this.slideShowToolStripMenuItem1.Name = "slideShowToolStripMenuItem1";
+            this.slideShowToolStripMenuItem1.ShortcutKeys = System.Windows.Forms.Keys.F12;
+            this.slideShowToolStripMenuItem1.Size = new System.Drawing.Size(192, 22);
+            this.slideShowToolStripMenuItem1.Text = "&Slide Show";
+            this.slideShowToolStripMenuItem1.Click += new System.EventHandler(this.slideShowToolStripMenuItem1_Click);
             // 
             // controlsToolStripMenuItem
             // 
@@ -985,7 +985,7 @@ namespace Imagine_Picture_Viewer
             this.contextMenuStripUpload.DropShadowEnabled = false;
             this.contextMenuStripUpload.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.uploadPhotoToToolStripMenuItem,
-            this.flickerToolStripMenuItem,
+            this.flickrToolStripMenuItem,
             this.picasaToolStripMenuItem,
             this.TwitpicToolStripMenuItem,
             this.imageShackToolStripMenuItem});
@@ -1003,13 +1003,13 @@ namespace Imagine_Picture_Viewer
             this.uploadPhotoToToolStripMenuItem.Text = "Upload photo to";
             this.uploadPhotoToToolStripMenuItem.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             // 
-            // flickerToolStripMenuItem
+            // flickrToolStripMenuItem
             // 
-            this.flickerToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("flickerToolStripMenuItem.Image")));
-            this.flickerToolStripMenuItem.Name = "flickerToolStripMenuItem";
-            this.flickerToolStripMenuItem.Size = new System.Drawing.Size(161, 22);
-            this.flickerToolStripMenuItem.Text = "Flickr";
-            this.flickerToolStripMenuItem.Click += new System.EventHandler(this.flickerToolStripMenuItem_Click);
+            this.flickrToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("flickrToolStripMenuItem.Image")));
+            this.flickrToolStripMenuItem.Name = "flickrToolStripMenuItem";
+            this.flickrToolStripMenuItem.Size = new System.Drawing.Size(161, 22);
+            this.flickrToolStripMenuItem.Text = "Flickr";
+            this.flickrToolStripMenuItem.Click += new System.EventHandler(this.flickrToolStripMenuItem_Click);
             // 
             // picasaToolStripMenuItem
             // 
@@ -1183,10 +1183,10 @@ namespace Imagine_Picture_Viewer
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.ToolStripMenuItem toggleFullscreenToolStripMenuItem;
         private System.Windows.Forms.Button BtnSaveAs;
-        private System.Windows.Forms.ToolStripMenuItem sToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem slideShowToolStripMenuItem1;
         private System.Windows.Forms.Button BtnUpload;
         private System.Windows.Forms.ContextMenuStrip contextMenuStripUpload;
-        private System.Windows.Forms.ToolStripMenuItem flickerToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem flickrToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem TwitpicToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem picasaToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem uploadPhotoToToolStripMenuItem;

@@ -43,7 +43,7 @@ namespace Imagine_Picture_Viewer
         CropImage cropArea = new CropImage();
 
         Thread ThreadUpdater;
-        public IntPtr imageToSave = (IntPtr)0;
+        public IntPtr imageToSave = IntPtr.Zero;
         public int filterImageLoader;
         public int filterImageSaver;
         public IntPtr imageLoaded;
@@ -75,8 +75,6 @@ namespace Imagine_Picture_Viewer
             Filters.image_freeImage(imageToSave);
             imageToSave = Filters.image_createImageFromImage(image);
             showImage(imageToSave);
-
-            Filters.TFBitmap32 temp = Filters.helper_ptrToTFBitmap32(imageToSave);
         }
 
         unsafe public void showImage(IntPtr image)
@@ -200,7 +198,7 @@ namespace Imagine_Picture_Viewer
                 System.IO.File.Copy(imageFileName, tempFileName, true);
                 // Disposing the image read from the original file releases that file.
                 loadedImage.Dispose();
-                loadedImage = (Image)Image.FromFile(tempFileName);
+                loadedImage = Image.FromFile(tempFileName);
             }
             catch (Exception e)
             {
@@ -431,7 +429,7 @@ namespace Imagine_Picture_Viewer
                 this.Cursor = Cursors.SizeAll;
             // The track bar runs from 15 to 150, so dividing by 15 gives a zoom factor from 1.0 to
             // 10.0. For example, a value of 45 gives 3.0.
-            zoomValue = (float)TrackBarZoom.Value / (float)15;
+            zoomValue = (float)TrackBarZoom.Value / TrackBarZoom.Minimum;
             #region Normal Image Method
             if (PbxImageContainer.SizeMode == PictureBoxSizeMode.Zoom)
             {
@@ -483,8 +481,8 @@ namespace Imagine_Picture_Viewer
                 // bitmap.
                 zoomArea.Width = saveImage.Width;
                 zoomArea.Height = saveImage.Height;
-                sourceArea.Width = (int)((float)saveImage.Width * zoomValue);
-                sourceArea.Height = (int)((float)saveImage.Height * zoomValue);
+                sourceArea.Width = (int)(saveImage.Width * zoomValue);
+                sourceArea.Height = (int)(saveImage.Height * zoomValue);
                 GC.Collect();
                 newBmp = new Bitmap(sourceArea.Width, sourceArea.Height);
             }
@@ -968,7 +966,7 @@ namespace Imagine_Picture_Viewer
             switch (ed.ShowDialog())
             {
                 case DialogResult.OK:
-                    loadedImage = (Image)PbxImageContainer.Image;
+                    loadedImage = PbxImageContainer.Image;
                     endAction(sender, e);
                     break;
                 case DialogResult.Cancel:
@@ -1039,7 +1037,7 @@ namespace Imagine_Picture_Viewer
             switch (bd.ShowDialog())
             {
                 case DialogResult.OK:
-                    loadedImage = (Image)PbxImageContainer.Image;
+                    loadedImage = PbxImageContainer.Image;
                     endAction(sender, e);
                     break;
                 case DialogResult.Cancel:
@@ -1208,7 +1206,7 @@ namespace Imagine_Picture_Viewer
             loadImageToPbx();
         }
 
-        private void sToolStripMenuItem_Click(object sender, EventArgs e)
+        private void slideShowToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             BtnSlideShow_Click(sender, e);
         }
@@ -1290,7 +1288,7 @@ namespace Imagine_Picture_Viewer
             process.Start();
         }
 
-        private void flickerToolStripMenuItem_Click(object sender, EventArgs e)
+        private void flickrToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Process process = new Process();
             process.StartInfo.FileName = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\FlickrUploader";
@@ -1308,7 +1306,7 @@ namespace Imagine_Picture_Viewer
 
         private void flickrToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            flickerToolStripMenuItem_Click(sender, e);
+            flickrToolStripMenuItem_Click(sender, e);
         }
 
         private void picasaToolStripMenuItem1_Click(object sender, EventArgs e)

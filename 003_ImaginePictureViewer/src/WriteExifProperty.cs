@@ -15,7 +15,7 @@ namespace Imagine_Picture_Viewer
             {
                 // 0x0131 is the EXIF Software tag; an image lacking it throws here and is left
                 // unchanged.
-                PropertyItem item = processedImage.GetPropertyItem((int)0x0131);
+                PropertyItem item = processedImage.GetPropertyItem(0x0131);
                 // The tag is ASCII text ending in a null, and its length goes with the new text.
                 item.Value = Encoding.UTF8.GetBytes("Imagine Picture Viewer\0");
                 item.Len = item.Value.Length;
